@@ -16,10 +16,8 @@ namespace Uninstall
                 if (splittedArgs[0].ToLower() == "/u" && splittedArgs.Length > 1)
                 {
                     //Call the uninstaller
-                    string innerdir;
-                    innerdir = Environment.GetFolderPath(Environment.SpecialFolder.System);
                     Process app = new Process();
-                    app.StartInfo.FileName = innerdir + "\\" + "msiexec.exe";
+                    app.StartInfo.FileName = Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\msiexec.exe";
                     // Embedded quotes are stripped and the value rewrapped, so a path with spaces
                     // stays one msiexec argument.
                     app.StartInfo.Arguments = " /x " + "\"" + splittedArgs[1].Replace("\"", string.Empty) + "\"";
